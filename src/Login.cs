@@ -548,7 +548,7 @@ namespace Solmeren.TaxHelper
                     {
                         XmlElement xe = (XmlElement)xn1;
 
-                        if (xe.GetAttribute("nsrsbh") == UserName.Text)
+                        if (xe.Name == "user" && xe.GetAttribute("nsrsbh") == UserName.Text)
                         {
                             if (xe.Name == "user")
                             {

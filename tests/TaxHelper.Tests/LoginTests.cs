@@ -7,7 +7,7 @@ namespace Solmeren.TaxHelper.Tests
 {
     public class LoginTests
     {
-        private static string SavedUser(string nsrsbh, string role, string password)
+        public static string SavedUser(string nsrsbh, string role, string password)
         {
             return "<user nsrsbh=\"" + nsrsbh + "\"><username>" + DESString.DESEncrypt(nsrsbh) + "</username><role>" + DESString.DESEncrypt(role)
                 + "</role><password>" + (password == null ? "" : DESString.DESEncrypt(password)) + "</password></user>";

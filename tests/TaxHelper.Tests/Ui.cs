@@ -23,13 +23,25 @@ namespace Solmeren.TaxHelper.Tests
         public readonly List<string> Messages = new List<string>();
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "taxhelper-" + Guid.NewGuid().ToString("N"));
         private readonly string oldFolder = Directory.GetCurrentDirectory();
+        private readonly SynchronizationContext oldContext = SynchronizationContext.Current;
         private readonly System.Windows.Forms.Timer messageCloser = new System.Windows.Forms.Timer { Interval = 50 };
+
+        static Ui()
+        {
+            // Mono's System.Web, on its first use, swaps in a configuration system that reads the entry
+            // assembly's .config, and a test run has none: go on reading App.config, as TaxHelper.exe does
+            object client = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            new TaxHelperWebService.TaxHelperWebService().Dispose();
+            typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { client });
+        }
 
         public Ui(string userlist = "<userlist><lastuser nsrsbh=\"\" /><isupdate value=\"0\" /></userlist>")
         {
             Directory.CreateDirectory(Path.Combine(Folder, "config"));
             File.WriteAllText(UserList, userlist);
             Directory.SetCurrentDirectory(Folder);
+            // as under Application.Run: the background workers report back on this thread
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             // message boxes are modal: note their text and close them
             messageCloser.Tick += delegate
             {
@@ -45,6 +57,13 @@ namespace Solmeren.TaxHelper.Tests
         public string UserList
         {
             get { return Path.Combine(Folder, "config", "userlist.xml"); }
+        }
+
+        public System.Xml.XmlDocument UserListDocument()
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.Load(UserList);
+            return doc;
         }
 
         public static T Get<T>(object target, string name)
@@ -86,6 +105,7 @@ namespace Solmeren.TaxHelper.Tests
             messageCloser.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
+            SynchronizationContext.SetSynchronizationContext(oldContext);
             Directory.SetCurrentDirectory(oldFolder);
             Directory.Delete(Folder, true);
         }
