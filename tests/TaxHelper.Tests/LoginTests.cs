@@ -13,10 +13,12 @@ namespace Solmeren.TaxHelper.Tests
                 + "</role><password>" + (password == null ? "" : DESString.DESEncrypt(password)) + "</password></user>";
         }
 
+        private static readonly string TwoSavedUsers = "<userlist><lastuser nsrsbh=\"\" /><isupdate value=\"0\" />" + SavedUser("440301000000001", "R0002", "123456") + SavedUser("110108000000003", "R0003", null) + "</userlist>";
+
         [Fact]
         public void StartShowsRolesAndSavedTaxpayers()
         {
-            using (new Ui("<userlist><lastuser nsrsbh=\"\" /><isupdate value=\"0\" />" + SavedUser("440301000000001", "R0002", "123456") + SavedUser("110108000000003", "R0003", null) + "</userlist>"))
+            using (new Ui(TwoSavedUsers))
             {
                 Login login = new Login();
                 login.Show();
@@ -30,7 +32,7 @@ namespace Solmeren.TaxHelper.Tests
         [Fact]
         public void PickingSavedTaxpayerFillsRoleAndPassword()
         {
-            using (new Ui("<userlist><lastuser nsrsbh=\"\" /><isupdate value=\"0\" />" + SavedUser("440301000000001", "R0002", "123456") + SavedUser("110108000000003", "R0003", null) + "</userlist>"))
+            using (new Ui(TwoSavedUsers))
             {
                 Login login = new Login();
                 login.Show();
