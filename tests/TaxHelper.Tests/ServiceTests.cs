@@ -35,9 +35,7 @@ namespace Solmeren.TaxHelper.Tests
 
         private static XmlElement Saved(Ui ui, string name)
         {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(ui.UserList);
-            return (XmlElement)doc.SelectSingleNode("userlist/" + name);
+            return (XmlElement)ui.UserListDocument().SelectSingleNode("userlist/" + name);
         }
 
         [Fact]
