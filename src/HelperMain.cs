@@ -513,6 +513,7 @@ namespace Solmeren.TaxHelper
         public string UserID = "";
         private string bsrmc = "";
         private string SwjgDm = "";
+        private bool IsGetAffice = false;
         public HelperMain()
         {
             InitializeComponent();
@@ -833,18 +834,20 @@ namespace Solmeren.TaxHelper
             }
         }
 
-        private void GetAfficeInfo()
+        private async void GetAfficeInfo()
         {
             TaxHelperWebService.TaxHelperWebService tx = new TaxHelperWebService.TaxHelperWebService();
             //------------------------
             //获取Web Service的地址
             //------------------------
             tx.Url = System.Configuration.ConfigurationManager.AppSettings["TaxHelperWebService"].ToString() + "TaxHelperWebService.asmx";
-            if (!string.IsNullOrEmpty(Nsrsbh))
+            if (!string.IsNullOrEmpty(Nsrsbh) && !IsGetAffice)
             {
+                //取公告时不在界面线程上等，未取完（含提示框未关）不再取
+                IsGetAffice = true;
                 try
                 {
-                    WsbsAfficheInfo wsbsAffice = tx.GetModelByNews(Nsrsbh, SwjgDm);
+                    WsbsAfficheInfo wsbsAffice = await System.Threading.Tasks.Task.Run(() => tx.GetModelByNews(Nsrsbh, SwjgDm));
                     if (wsbsAffice!=null)
                     {
                         MsnMessageBox.CloseClickable = true;
@@ -857,7 +860,7 @@ namespace Solmeren.TaxHelper
                         string AfficeTitle = string.Empty;
                         string AfficeInfo = string.Empty;
                         if (wsbsAffice.AfficheTitle.Trim().Length > 20)
-                            AfficeTitle = wsbsAffice.AfficheTitle.Trim().Substring(0,10);
+                            AfficeTitle = wsbsAffice.AfficheTitle.Trim().Substring(0,20);
                         else
                             AfficeTitle = wsbsAffice.AfficheTitle.Trim();
                         AfficeInfo = wsbsAffice.AfficheInfo.Trim();
@@ -871,6 +874,7 @@ namespace Solmeren.TaxHelper
                 {
                     MessageBox.Show("服务器正在维护，请过一段时间再试！给您带来不便，请谅解！！");
                 }
+                IsGetAffice = false;
             }
         }
 

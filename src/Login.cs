@@ -478,16 +478,16 @@ namespace Solmeren.TaxHelper
             TaxHelperWebService.TaxHelperWebService server = new TaxHelperWebService.TaxHelperWebService();
             server.Url = System.Configuration.ConfigurationManager.AppSettings["TaxHelperWebService"].ToString() + "TaxHelperWebService.asmx";
             string reStr = server.SSOLogin(UserName.Text, Password.Text, CboxRole.SelectedValue.ToString(), myIPHost.AddressList[0].ToString());
+            Ticket = string.Empty;
+            funnid = string.Empty;
+            Return_Code = string.Empty;
             if (!string.IsNullOrEmpty(reStr))
             {
                 string[] sb = reStr.Split('|');
 
-                Ticket = string.Empty;
-                funnid = string.Empty;
-                Return_Code = string.Empty;
                 AddressIP = myIPHost.AddressList[0].ToString();
 
-                if (!string.IsNullOrEmpty(reStr) && sb.Length > 0)
+                if (!string.IsNullOrEmpty(reStr) && sb.Length > 2)
                 {
                     Ticket = sb[1];
                     funnid = sb[0];
@@ -625,6 +625,13 @@ namespace Solmeren.TaxHelper
             catch (Exception)
             {
                 MessageBox.Show("服务器正在维护，请过一段时间再试！给您带来不便，请谅解！");
+                picloading.Visible = false;
+                CkbAutoLogin.Visible = true;
+                ckBKeepPassword.Visible = true;
+                UserName.Enabled = true;
+                CboxRole.Enabled = true;
+                Password.Enabled = true;
+                this.BtnLogin.Enabled = true;
             }
         }
 

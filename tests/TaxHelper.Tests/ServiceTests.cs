@@ -1,3 +1,8 @@
+using System;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Solmeren.TaxHelper.App_Code;
@@ -104,11 +109,20 @@ namespace Solmeren.TaxHelper.Tests
             {
                 LogIn("440301000000001", "R0001", "123456");
                 server.Stop();
+                // a service that takes the call and does not answer: the window goes on,
+                // and the notice timer, every 5 s, asks no more till that call ends
+                TcpListener silent = new TcpListener(IPAddress.Loopback, new Uri(StandInServer.Url).Port);
+                silent.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                silent.Start();
                 try
                 {
-                    // the notice timer asks the service within 5 s
-                    Assert.True(Ui.WaitFor(() => ui.Messages.Count > 0, 7000));
-                    Assert.Equal("服务器正在维护，请过一段时间再试！给您带来不便，请谅解！！", ui.Messages[0]);
+                    Stopwatch watch = Stopwatch.StartNew();
+                    Ui.Pump(12000);
+                    Assert.True(watch.ElapsedMilliseconds < 13000, "the window froze");
+                    silent.Stop();
+                    Assert.True(Ui.WaitFor(() => ui.Messages.Count > 0, 3000));
+                    Ui.Pump(500);
+                    Assert.Equal(new[] { "服务器正在维护，请过一段时间再试！给您带来不便，请谅解！！" }, ui.Messages);
                     // a main window opened while the service is down
                     HelperMain main = new HelperMain { Nsrsbh = "440301000000001", RoleId = "R0001" };
                     main.Show();
@@ -117,9 +131,59 @@ namespace Solmeren.TaxHelper.Tests
                 }
                 finally
                 {
+                    silent.Stop();
                     server.Start();
                 }
             }
+        }
+
+        [Fact]
+        public void FailedLoginLeavesTheFormUsable()
+        {
+            using (Ui ui = new Ui())
+            {
+                server.Stop();
+                try
+                {
+                    Login login = Fill("440301000000001", "R0001", "123456");
+                    Button button = Ui.Get<Button>(login, "BtnLogin");
+                    // the service is down
+                    button.PerformClick();
+                    Assert.True(Ui.WaitFor(() => ui.Messages.Count == 1 && button.Enabled), "the form stayed locked");
+                    Assert.True(Ui.Get<ComboBox>(login, "UserName").Enabled);
+                    Assert.False(Ui.Get<PictureBox>(login, "picloading").Visible);
+                    // a reply without its three parts
+                    using (Answer("01"))
+                    {
+                        button.PerformClick();
+                        Assert.True(Ui.WaitFor(() => ui.Messages.Count == 2 && button.Enabled), "the form stayed locked");
+                    }
+                    Assert.Equal(new[] { "服务器正在维护，请过一段时间再试！给您带来不便，请谅解！", "发生不知明的错误，请联系管理员！" }, ui.Messages);
+                }
+                finally
+                {
+                    server.Start();
+                }
+                LogIn("440301000000001", "R0001", "123456");
+            }
+        }
+
+        /// <summary>In the service's place: answers one login with the given reply.</summary>
+        private static HttpListener Answer(string reply)
+        {
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(StandInServer.Url);
+            listener.Start();
+            listener.BeginGetContext(result =>
+            {
+                HttpListenerContext context = listener.EndGetContext(result);
+                byte[] body = Encoding.UTF8.GetBytes("<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><SSOLoginResponse xmlns=\"http://tempuri.org/\"><SSOLoginResult>"
+                    + reply + "</SSOLoginResult></SSOLoginResponse></soap:Body></soap:Envelope>");
+                context.Response.ContentType = "text/xml; charset=utf-8";
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            }, null);
+            return listener;
         }
 
         [Fact]

@@ -40,9 +40,9 @@ namespace Solmeren.TaxHelper.Tests
                 Assert.True(Ui.WaitFor(() => notifier.Visible, 8000), "no notice");
                 Assert.Equal("关于做好本月增值税纳税申报工作的通知", Ui.Get<string>(notifier, "titleText"));
                 Assert.Equal(StandInServer.Url + "ShowAffiche.aspx?nsrsbh=440301000000002&swjgdm=14403000000&afficheid=1", notifier.Url);
-                // the next one: HelperMain cuts a title of over 20 characters to its first 10
+                // the next one: HelperMain cuts a title of over 20 characters to its first 20
                 Assert.True(Ui.WaitFor(() => notifier.Url.EndsWith("afficheid=2"), 8000), "no second notice");
-                Assert.Equal("关于2026年度企业", Ui.Get<string>(notifier, "titleText"));
+                Assert.Equal("关于2026年度企业所得税汇算清缴及网上", Ui.Get<string>(notifier, "titleText"));
                 Ui.Call(notifier, "OnMouseUp", Left(310, 5));
                 Assert.False(notifier.Visible);
                 Ui.Pump(5500);
