@@ -472,12 +472,13 @@ namespace Solmeren.TaxHelper
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             ButtonX BtnLogin = (ButtonX)e.Argument;
-            BtnLogin.Enabled = false;
+            string userName = null, password = null, role = null;
+            this.Invoke((MethodInvoker)delegate { BtnLogin.Enabled = false; userName = UserName.Text; password = Password.Text; role = CboxRole.SelectedValue.ToString(); });
             string myHost = System.Net.Dns.GetHostName();
             IPHostEntry myIPHost = Dns.GetHostByName(myHost);
             TaxHelperWebService.TaxHelperWebService server = new TaxHelperWebService.TaxHelperWebService();
             server.Url = System.Configuration.ConfigurationManager.AppSettings["TaxHelperWebService"].ToString() + "TaxHelperWebService.asmx";
-            string reStr = server.SSOLogin(UserName.Text, Password.Text, CboxRole.SelectedValue.ToString(), myIPHost.AddressList[0].ToString());
+            string reStr = server.SSOLogin(userName, password, role, myIPHost.AddressList[0].ToString());
             Ticket = string.Empty;
             funnid = string.Empty;
             Return_Code = string.Empty;
