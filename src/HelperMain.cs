@@ -513,7 +513,7 @@ namespace Solmeren.TaxHelper
         public string UserID = "";
         private string bsrmc = "";
         private string SwjgDm = "";
-        private bool IsGetAffice = false;
+        private bool IsGetAffiche = false;
         public HelperMain()
         {
             InitializeComponent();
@@ -834,21 +834,21 @@ namespace Solmeren.TaxHelper
             }
         }
 
-        private async void GetAfficeInfo()
+        private async void GetAfficheInfo()
         {
             TaxHelperWebService.TaxHelperWebService tx = new TaxHelperWebService.TaxHelperWebService();
             //------------------------
             //获取Web Service的地址
             //------------------------
             tx.Url = System.Configuration.ConfigurationManager.AppSettings["TaxHelperWebService"].ToString() + "TaxHelperWebService.asmx";
-            if (!string.IsNullOrEmpty(Nsrsbh) && !IsGetAffice)
+            if (!string.IsNullOrEmpty(Nsrsbh) && !IsGetAffiche)
             {
                 //取公告时不在界面线程上等，未取完（含提示框未关）不再取
-                IsGetAffice = true;
+                IsGetAffiche = true;
                 try
                 {
-                    WsbsAfficheInfo wsbsAffice = await System.Threading.Tasks.Task.Run(() => tx.GetModelByNews(Nsrsbh, SwjgDm));
-                    if (wsbsAffice!=null)
+                    WsbsAfficheInfo wsbsAffiche = await System.Threading.Tasks.Task.Run(() => tx.GetModelByNews(Nsrsbh, SwjgDm));
+                    if (wsbsAffiche!=null)
                     {
                         MsnMessageBox.CloseClickable = true;
                         MsnMessageBox.TitleClickable=true;
@@ -857,24 +857,24 @@ namespace Solmeren.TaxHelper
                         MsnMessageBox.KeepVisibleOnMousOver = false;
                         MsnMessageBox.ReShowOnMouseOver = true;
 
-                        string AfficeTitle = string.Empty;
-                        string AfficeInfo = string.Empty;
-                        if (wsbsAffice.AfficheTitle.Trim().Length > 20)
-                            AfficeTitle = wsbsAffice.AfficheTitle.Trim().Substring(0,20);
+                        string AfficheTitle = string.Empty;
+                        string AfficheInfo = string.Empty;
+                        if (wsbsAffiche.AfficheTitle.Trim().Length > 20)
+                            AfficheTitle = wsbsAffiche.AfficheTitle.Trim().Substring(0,20);
                         else
-                            AfficeTitle = wsbsAffice.AfficheTitle.Trim();
-                        AfficeInfo = wsbsAffice.AfficheInfo.Trim();
-                        MsnMessageBox.Url = WebUrl + "ShowAffiche.aspx?nsrsbh=" + Nsrsbh + "&swjgdm=" + SwjgDm + "&afficheid=" + wsbsAffice.AfficheId;
-                        AfficeInfo = "<html><body style=\"margin:0px!important; padding:0px!important;\"><div style=\"" + "width:338px;height:165px;float:left; line-height:18px; margin:0px!important; padding:0px!important;" + "font-family:'宋体'; font-size:12px; background-color:#fddbd4\">" + AfficeInfo + "</div></body></html>";
-                        MsnMessageBox.webBrowser.DocumentText = AfficeInfo;
-                        MsnMessageBox.Show(AfficeTitle, "", 1000, 5000, 5000);
+                            AfficheTitle = wsbsAffiche.AfficheTitle.Trim();
+                        AfficheInfo = wsbsAffiche.AfficheInfo.Trim();
+                        MsnMessageBox.Url = WebUrl + "ShowAffiche.aspx?nsrsbh=" + Nsrsbh + "&swjgdm=" + SwjgDm + "&afficheid=" + wsbsAffiche.AfficheId;
+                        AfficheInfo = "<html><body style=\"margin:0px!important; padding:0px!important;\"><div style=\"" + "width:338px;height:165px;float:left; line-height:18px; margin:0px!important; padding:0px!important;" + "font-family:'宋体'; font-size:12px; background-color:#fddbd4\">" + AfficheInfo + "</div></body></html>";
+                        MsnMessageBox.webBrowser.DocumentText = AfficheInfo;
+                        MsnMessageBox.Show(AfficheTitle, "", 1000, 5000, 5000);
                     }
                 }
                 catch (Exception)
                 {
                     MessageBox.Show("服务器正在维护，请过一段时间再试！给您带来不便，请谅解！！");
                 }
-                IsGetAffice = false;
+                IsGetAffiche = false;
             }
         }
 
@@ -887,7 +887,7 @@ namespace Solmeren.TaxHelper
         private void NewsTimer_Tick(object sender, EventArgs e)
         {
             //加载信息
-            GetAfficeInfo();
+            GetAfficheInfo();
         }
         #endregion
 
