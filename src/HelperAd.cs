@@ -89,10 +89,10 @@ namespace Solmeren.TaxHelper
             this.ResumeLayout(false);
         }
 
-        private Point MoveLogin;
+        private Point MoveAd;
         private void Pltopconter_MouseDown(object sender, MouseEventArgs e)
         {
-            MoveLogin = new Point(-e.X, -e.Y);
+            MoveAd = new Point(-e.X, -e.Y);
         }
 
         private void Pltopconter_MouseMove(object sender, MouseEventArgs e)
@@ -100,7 +100,7 @@ namespace Solmeren.TaxHelper
             if (e.Button == MouseButtons.Left)
             {
                 Point mouse = Control.MousePosition;
-                mouse.Offset(this.MoveLogin.X, this.MoveLogin.Y);
+                mouse.Offset(this.MoveAd.X, this.MoveAd.Y);
                 this.Location = mouse;
             }
         }

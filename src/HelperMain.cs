@@ -601,10 +601,10 @@ namespace Solmeren.TaxHelper
             this.Hide();
             this.Tsmidefault.Visible = true;
         }
-        private Point MoveLogin;
+        private Point MoveMain;
         private void Pltopconter_MouseDown(object sender, MouseEventArgs e)
         {
-            MoveLogin = new Point(-e.X, -e.Y);
+            MoveMain = new Point(-e.X, -e.Y);
         }
 
         private void Pltopconter_MouseMove(object sender, MouseEventArgs e)
@@ -612,7 +612,7 @@ namespace Solmeren.TaxHelper
             if (e.Button == MouseButtons.Left)
             {
                 Point mouse = Control.MousePosition;
-                mouse.Offset(this.MoveLogin.X, this.MoveLogin.Y);
+                mouse.Offset(this.MoveMain.X, this.MoveMain.Y);
                 this.Location = mouse;
             }
         }
