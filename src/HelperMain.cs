@@ -643,76 +643,64 @@ namespace Solmeren.TaxHelper
 
         private void HelperMain_Resize(object sender, EventArgs e)
         {
-            Size size;
-            size = new Size();
+            Size size = new Size();
             size.Height = this.Pltopconter.Size.Height;
             size.Width = this.Size.Width - 6;
             this.Pltopconter.Size = size;
 
-            Point point;
-            point = new Point();
+            Point point = new Point();
             point.X = this.Size.Width - 3;
             point.Y = this.pltopright.Location.Y; 
             this.pltopright.Location = point;
 
-            Point point2;
-            point2 = new Point();
+            Point point2 = new Point();
             point2.X = this.Size.Width - 104;
             point2.Y = this.plmovebtn.Location.Y; 
             this.plmovebtn.Location = point2;
 
-            Size sizetool;
-            sizetool = new Size();
+            Size sizetool = new Size();
             sizetool.Width = this.Size.Width - 5;
             sizetool.Height = this.pltopboolconter.Height;
             this.pltopboolconter.Size = sizetool;
 
-            Point pointtool;
-            pointtool = new Point();
+            Point pointtool = new Point();
             pointtool.X = this.Size.Width - 2;
             pointtool.Y = this.pltopboolright.Location.Y; 
             this.pltopboolright.Location = pointtool;
 
-            Size sizemainconter;
-            sizemainconter = new Size();
+            Size sizemainconter = new Size();
             sizemainconter.Width = this.Size.Width - 2;
             sizemainconter.Height = this.Size.Height - 250;
             this.plmainconter.Size = sizemainconter;
 
-            Point pointmainright;
-            pointmainright = new Point();
+            Point pointmainright = new Point();
             pointmainright.X = this.Size.Width - 1;
             pointmainright.Y = this.plmainright.Location.Y;
             this.plmainright.Location = pointmainright;
 
 
-            Size sizeendconter;
-            sizeendconter = new Size();
+            Size sizeendconter = new Size();
             sizeendconter.Width = this.Size.Width - 4;
             sizeendconter.Height = plendconter.Size.Height;
             this.plendconter.Size = sizeendconter;
 
-            Point pointendright;
-            pointendright = new Point();
+            Point pointendright = new Point();
             pointendright.X = this.Size.Width - 2;
             pointendright.Y = Size.Height - plendright.Size.Height;
             this.plendright.Location = pointendright;
 
-            Point pointendconter;
-            pointendconter = new Point();
+            Point pointendconter = new Point();
             pointendconter.X = this.Size.Width - (plendconter.Size.Width + 2);
             pointendconter.Y = Size.Height - plendconter.Size.Height;
             this.plendconter.Location = pointendconter;
 
-            Point pointendleft;
-            pointendleft = new Point();
+            Point pointendleft = new Point();
             pointendleft.X = plendleft.Location.X;
             pointendleft.Y = Size.Height - plendconter.Size.Height;
             this.plendleft.Location = pointendleft;
 
 
-            Size sizepicendline;
-            sizepicendline = new Size();
+            Size sizepicendline = new Size();
             sizepicendline.Width = plendconter.Size.Width - 16;
             sizepicendline.Height = picendline.Size.Height;
             this.picendline.Size = sizepicendline;
