@@ -321,9 +321,8 @@ namespace Solmeren.TaxHelper
                 if (CkbAutoLogin.Checked && UserName.Items.Count > 0)
                 {
                      //默认登录用户
-                    XmlNodeList xndu = xn.ChildNodes;
                     int luser = 0;
-                    foreach (XmlNode xndu1 in xndu)
+                    foreach (XmlNode xndu1 in xnu)
                     {
                         XmlElement xedue = (XmlElement)xndu1;
                         if (xedue.Name == "lastuser" && !string.IsNullOrEmpty(xedue.GetAttribute("nsrsbh")))
@@ -333,8 +332,7 @@ namespace Solmeren.TaxHelper
                             break;
                         }
                     }
-                    XmlNodeList xnud = xn.ChildNodes;
-                    foreach (XmlNode xndu1 in xnud)
+                    foreach (XmlNode xndu1 in xnu)
                     {
            
                         XmlElement xedue = (XmlElement)xndu1;
